@@ -14,6 +14,9 @@ if [ ! -f "$cert/cert.pem" ]; then
   openssl x509 -in "$cert/cert.pem" -outform der -out "$cert/cert.cer"
   openssl rsa -in "$cert/key.pem" -outform PVK -pvk-none -out "$cert/key.pvk" 2>/dev/null
 fi
+# cert-sync drops from Mono's BTLS store an older localhost certificate after writing the new one under the
+# same subject hash, so that file goes first.
+rm -f "$HOME/.config/.mono/new-certs/Trust/$(openssl x509 -in "$cert/cert.pem" -noout -subject_hash).0"
 cert-sync --user "$cert/cert.pem" >/dev/null
 httpcfg -del -port "$port" >/dev/null 2>&1 || true
 httpcfg -add -port "$port" -cert "$cert/cert.cer" -pvk "$cert/key.pvk" >/dev/null
