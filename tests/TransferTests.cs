@@ -41,6 +41,11 @@ public class TransferTests
         DateTime date = DateTime.ParseExact(dateReference, "yyyyMMddHHmmss", CultureInfo.InvariantCulture);
         Assert.InRange(date, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(2));
         Assert.Equal(new object[] { -1, (Byte)1, "keep" }, new object[] { id1, type1, desc1 });
+
+        // Each accepted file gets its own reference number.
+        string premier = noReference;
+        Transmettre(0, Cle, "<Releves />");
+        Assert.NotEqual(premier, noReference);
     }
 
     [Fact]
