@@ -26,6 +26,7 @@ namespace T5LibSW1072
             binding.TextEncoding = System.Text.Encoding.UTF8;
             binding.TransferMode = TransferMode.Streamed;
             binding.Security.Mode = BasicHttpSecurityMode.Transport;
+            binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
         }
 
         void InterfaceTransfer.TransmissionT5(Byte t5LangueFr, String t5UserName, String t5Password, String t5URL, String t5CleTrans, String t5FilePath,                                ref String t5CodeRetour, ref String t5NoReference, ref String t5DateReference,                              ref Int32 t5ErreurId1, ref Byte t5ErreurType1, ref String t5ErreurDesc1,                                                     ref Int32 t5ErreurId2, ref Byte t5ErreurType2, ref String t5ErreurDesc2,                                                     ref Int32 t5ErreurId3, ref Byte t5ErreurType3, ref String t5ErreurDesc3)
@@ -44,7 +45,20 @@ namespace T5LibSW1072
             Reference reference;
             Message[] messages;
 
-            t5CodeRetour = t5.TransmettreFichierReleveCL(t5CleTrans, file, out reference, out messages);
+            try
+            {
+                t5CodeRetour = t5.TransmettreFichierReleveCL(t5CleTrans, file, out reference, out messages);
+                t5.Close();
+            }
+            catch
+            {
+                t5.Abort();
+                throw;
+            }
+            finally
+            {
+                file.Close();
+            }
 
             // Only return code "00" fills the reference outputs; on any other code they keep the
             // caller's values.

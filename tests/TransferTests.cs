@@ -1,11 +1,12 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Net;
 using T5LibSW1072;
 using Xunit;
 
 // Each test calls TransmissionT5 through InterfaceTransfer against the stand-in of stubs/RevenuQuebec,
-// which .ci/run starts on https://localhost:8443/ with the key below.
+// which .ci/run starts on https://localhost:8443/ with the key below and the user name "user", password "password".
 public class TransferTests
 {
     const string Url = "https://localhost:8443/";
@@ -16,18 +17,23 @@ public class TransferTests
     Byte type1 = 1, type2 = 1, type3 = 1;
     String desc1 = "keep", desc2 = "keep", desc3 = "keep";
 
-    void Transmettre(Byte langueFr, string cle, string contenu)
+    void Transmettre(Byte langueFr, string cle, string contenu, string password = "password")
     {
         string path = Path.GetTempFileName();
         File.WriteAllText(path, contenu);
-        try { TransmettreFichier(langueFr, cle, path); }
-        finally { File.Delete(path); }
+        try { TransmettreFichier(langueFr, cle, path, password); }
+        finally
+        {
+            // Sent or not, the file is released: it can be written again.
+            File.WriteAllText(path, "");
+            File.Delete(path);
+        }
     }
 
-    void TransmettreFichier(Byte langueFr, string cle, string path)
+    void TransmettreFichier(Byte langueFr, string cle, string path, string password = "password")
     {
         InterfaceTransfer transfer = new Transfer();
-        transfer.TransmissionT5(langueFr, "user", "password", Url, cle, path, ref code, ref noReference, ref dateReference,
+        transfer.TransmissionT5(langueFr, "user", password, Url, cle, path, ref code, ref noReference, ref dateReference,
                                 ref id1, ref type1, ref desc1, ref id2, ref type2, ref desc2, ref id3, ref type3, ref desc3);
     }
 
@@ -70,6 +76,13 @@ public class TransferTests
         Assert.NotEqual("00", code);
         Assert.StartsWith("Le fichier n'est pas un XML bien formé", desc1);
         Assert.Equal("keep", desc2);
+    }
+
+    [Fact]
+    public void WrongPasswordThrowsAndKeepsOutputs()
+    {
+        Assert.Throws<WebException>(() => Transmettre(0, Cle, "<Releves />", "wrong"));
+        Assert.Equal("keep", code);
     }
 
     [Fact]

@@ -18,13 +18,14 @@ namespace RevenuQuebec
         const string Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
         // Arguments: the address to listen on (https://localhost:PORT/), the transmission key it accepts,
-        // and the folder where the accepted files are kept.
+        // the folder where the accepted files are kept, and the user name and password it accepts (HTTP Basic).
         static void Main(string[] args)
         {
-            string cle = args[1], folder = args[2];
+            string cle = args[1], folder = args[2], user = args[3], password = args[4];
             Directory.CreateDirectory(folder);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(args[0]);
+            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
             listener.Start();
             Console.WriteLine("Listening on {0}", args[0]);
             while (true)
@@ -32,7 +33,14 @@ namespace RevenuQuebec
                 HttpListenerContext context = listener.GetContext();
                 try
                 {
-                    Answer(context, cle, folder);
+                    HttpListenerBasicIdentity identity = (HttpListenerBasicIdentity)context.User.Identity;
+                    if (identity.Name == user && identity.Password == password)
+                        Answer(context, cle, folder);
+                    else
+                    {
+                        Console.WriteLine("Refused user {0}", identity.Name);
+                        context.Response.StatusCode = 401;
+                    }
                 }
                 catch (Exception e)
                 {

@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
 # Starts the stand-in for Revenu Québec's TransmissionRelevesCL service on https://localhost:PORT/.
-# Usage: bash stubs/RevenuQuebec/start.sh PORT KEY FOLDER
+# Usage: bash stubs/RevenuQuebec/start.sh PORT KEY FOLDER USER PASSWORD
 # Makes a self-signed certificate for localhost when it is missing, has Mono's client trust it and
 # binds it to the port for Mono's HttpListener.
 set -euo pipefail
-port=$1 cle=$2 folder=$3
+port=$1 cle=$2 folder=$3 user=$4 password=$5
 dir=$(cd "$(dirname "$0")" && pwd)
 cert=$dir/cert
 if [ ! -f "$cert/cert.pem" ]; then
@@ -21,4 +21,4 @@ cert-sync --user "$cert/cert.pem" >/dev/null
 httpcfg -del -port "$port" >/dev/null 2>&1 || true
 httpcfg -add -port "$port" -cert "$cert/cert.cer" -pvk "$cert/key.pvk" >/dev/null
 [ -f "$dir/bin/Release/net48/RevenuQuebec.exe" ] || dotnet build "$dir" -c Release >/dev/null
-exec mono "$dir/bin/Release/net48/RevenuQuebec.exe" "https://localhost:$port/" "$cle" "$folder"
+exec mono "$dir/bin/Release/net48/RevenuQuebec.exe" "https://localhost:$port/" "$cle" "$folder" "$user" "$password"
