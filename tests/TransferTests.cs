@@ -30,7 +30,7 @@ public class TransferTests
         }
     }
 
-    void TransmettreFichier(Byte langueFr, string cle, string path, string password = "password")
+    void TransmettreFichier(Byte langueFr, string cle, string path, string password)
     {
         InterfaceTransfer transfer = new Transfer();
         transfer.TransmissionT5(langueFr, "user", password, Url, cle, path, ref code, ref noReference, ref dateReference,
@@ -88,6 +88,6 @@ public class TransferTests
     [Fact]
     public void MissingFileThrows()
     {
-        Assert.Throws<FileNotFoundException>(() => TransmettreFichier(0, Cle, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml")));
+        Assert.Throws<FileNotFoundException>(() => TransmettreFichier(0, Cle, Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"), "password"));
     }
 }
