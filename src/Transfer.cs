@@ -84,7 +84,7 @@ namespace T5LibSW1072
 
                     // A t5LangueFr of 0 selects the French description; any other value selects
                     // English.
-                    if (t5LangueFr == (Byte)0) t5ErreurDesc1 = messages[0].DescriptionFr; else t5ErreurDesc1 = messages[0].DescriptionAn;
+                    if (t5LangueFr == 0) t5ErreurDesc1 = messages[0].DescriptionFr; else t5ErreurDesc1 = messages[0].DescriptionAn;
                 }
 
                 if (messages.Length >= 2)
@@ -92,7 +92,7 @@ namespace T5LibSW1072
                     Int32.TryParse(messages[1].Id, out t5ErreurId2);
                     t5ErreurType2 = (Byte)messages[1].Type[0];
 
-                    if (t5LangueFr == (Byte)0) t5ErreurDesc2 = messages[1].DescriptionFr; else t5ErreurDesc2 = messages[1].DescriptionAn;
+                    if (t5LangueFr == 0) t5ErreurDesc2 = messages[1].DescriptionFr; else t5ErreurDesc2 = messages[1].DescriptionAn;
                 }
 
                 if (messages.Length >= 3)
@@ -100,7 +100,7 @@ namespace T5LibSW1072
                     Int32.TryParse(messages[2].Id, out t5ErreurId3);
                     t5ErreurType3 = (Byte)messages[2].Type[0];
 
-                    if (t5LangueFr == (Byte)0) t5ErreurDesc3 = messages[2].DescriptionFr; else t5ErreurDesc3 = messages[2].DescriptionAn;
+                    if (t5LangueFr == 0) t5ErreurDesc3 = messages[2].DescriptionFr; else t5ErreurDesc3 = messages[2].DescriptionAn;
                 }
             }
         }
